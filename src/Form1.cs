@@ -1281,6 +1281,8 @@ namespace ItemEditor
 
         private void dgMeshes_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
+            if (ik == null)
+                return;
             e.Row.Cells[1].Value = lang_None;
             ik.items[itemIdx].animation.Insert(e.Row.Index - 1, new Animation(string.Empty, 0));
         }
