@@ -129,6 +129,24 @@ namespace ItemEditor.Tests
         }
 
         [Fact]
+        public void CapabilityBoxesAreNamedForTheCapabilityTheySet()
+        {
+            string path = WriteItemKinds();
+            using (Form1 form = OpenForm(path))
+            {
+                CheckedListBox caps = Get<CheckedListBox>(form, "clbCapabilities");
+                Assert.Equal(Enum.GetValues(typeof(Capabilities.CapabilityNames)).Cast<Capabilities.CapabilityNames>()
+                    .Select(c => c.ToString().Substring(5).Replace('_', ' ')), caps.Items.Cast<string>());
+                Assert.True(caps.GetItemChecked(caps.Items.IndexOf("carry sword left hip")));
+                Assert.False(caps.GetItemChecked(caps.Items.IndexOf("carry mask")));
+
+                caps.SetItemChecked(caps.Items.IndexOf("carry axe left hip"), true);
+                Call(form, "saveFileToolStripMenuItem_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal(15uL + 536870912, new ItemKinds(path).items[0].capabilities.capabilities);
+        }
+
+        [Fact]
         public void NumbersAreStoredAndWrongEntriesRefused()
         {
             using (Form1 form = OpenForm(WriteItemKinds()))
