@@ -1334,7 +1334,7 @@ namespace ItemEditor
         {
             InitializeControls(itemIdx);
             ik.items.Insert(ik.items.Count, new Item(ik.BuildMainLine(itemIdx)));
-            ik.items[ik.items.Count - 1].triggers.AddRange(ik.items[itemIdx + 1].triggers.ToArray());
+            ik.items[ik.items.Count - 1].triggers.AddRange(ik.items[itemIdx].triggers.ToArray());
             InitializeControls(itemIdx);
         }
 

@@ -234,6 +234,26 @@ namespace ItemEditor.Tests
         }
 
         [Fact]
+        public void InsertAtEndOfFileCopiesTheChosenItemWithItsOwnTriggers()
+        {
+            string path = WriteItemKinds();
+            using (Form1 form = OpenForm(path))
+            {
+                Choose(form, 1);
+                Call(form, "endOfFileToolStripMenuItem_Click", form, EventArgs.Empty);
+                Choose(form, 2);
+                Call(form, "endOfFileToolStripMenuItem_Click", form, EventArgs.Empty);
+                Call(form, "saveFileToolStripMenuItem_Click", form, EventArgs.Empty);
+            }
+            ItemKinds ik = new ItemKinds(path);
+            Assert.Equal(new[] { "itm_helmet", "itm_bread" }, ik.items.Skip(6).Select(i => i.name[0]));
+            Assert.Equal(ik.BuildMainLine(1), ik.BuildMainLine(6));
+            Assert.Empty(ik.items[6].triggers);
+            Assert.Equal(new[] { "0.0 0 1 2 3" }, ik.items[7].triggers);
+            Assert.Equal(new[] { "0.0 0 1 2 3" }, ik.items[2].triggers);
+        }
+
+        [Fact]
         public void DeleteRemovesTheChosenItem()
         {
             using (Form1 form = OpenForm(WriteItemKinds()))
