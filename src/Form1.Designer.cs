@@ -614,6 +614,7 @@ namespace ItemEditor
             this.dgMeshes.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgMeshes_UserAddedRow);
             this.dgMeshes.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMeshes_CellValidated);
             this.dgMeshes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgMeshes_DataError);
+            this.dgMeshes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgMeshes_KeyDown);
             // Column1
             this.Column1.HeaderText = "Mesh Name";
             this.Column1.Name = "Column1";

@@ -1274,38 +1274,60 @@ namespace ItemEditor
             }
             else
             {
-                if (dgMeshes.CurrentRow.Index < ik.items[itemIdx].animation.Count)
-                    ik.items[itemIdx].animation.RemoveAt(dgMeshes.CurrentRow.Index);
+                if (e.Row.Index < ik.items[itemIdx].animation.Count)
+                    ik.items[itemIdx].animation.RemoveAt(e.Row.Index);
+            }
+        }
+
+        private void dgMeshes_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Mono's DataGridView deletes the selected rows on Delete without raising UserDeletingRow.
+            if (e.KeyCode == Keys.Delete)
+            {
+                e.Handled = true;
+                foreach (DataGridViewRow row in dgMeshes.SelectedRows)
+                    if (!row.IsNewRow)
+                    {
+                        DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                        dgMeshes_UserDeletingRow(dgMeshes, args);
+                        if (!args.Cancel)
+                            dgMeshes.Rows.Remove(row);
+                    }
+                dgMeshes.ClearSelection();
             }
         }
 
         private void dgMeshes_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            if (ik == null)
-                return;
             e.Row.Cells[1].Value = lang_None;
-            ik.items[itemIdx].animation.Insert(e.Row.Index - 1, new Animation(string.Empty, 0));
+            // Windows raises this once the user types in the new row, and e.Row is the next one; Mono raises it on entering the new row.
+            if (dgMeshes.CurrentRow.Index < e.Row.Index)
+                ik.items[itemIdx].animation.Insert(e.Row.Index - 1, new Animation(string.Empty, 0));
         }
 
         private void dgMeshes_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgMeshes.CurrentRow.Cells[0].Value != null)
+            // Mono raises this before the edited value is stored in the cell: read what was entered.
+            DataGridViewRow row = dgMeshes.Rows[e.RowIndex];
+            if (row.Cells[0].EditedFormattedValue.ToString() != "")
             {
+                if (e.RowIndex == ik.items[itemIdx].animation.Count)
+                    ik.items[itemIdx].animation.Add(new Animation(string.Empty, 0));
                 if (e.RowIndex < ik.items[itemIdx].animation.Count)
                 {
-                    if (dgMeshes.CurrentRow.Cells[0].Value.ToString().Contains(" "))
-                        dgMeshes.Rows[e.RowIndex].Cells[0].Value = dgMeshes.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(' ', '_');
+                    string name = row.Cells[0].EditedFormattedValue.ToString().Replace(' ', '_');
+                    row.Cells[0].Value = name;
 
-                    ik.items[itemIdx].animation[dgMeshes.CurrentRow.Index].name = (string)dgMeshes.CurrentRow.Cells[0].Value;
+                    ik.items[itemIdx].animation[e.RowIndex].name = name;
 
-                    if ((string)dgMeshes.CurrentRow.Cells[1].Value == lang_None)
-                        ik.items[itemIdx].animation[dgMeshes.CurrentRow.Index].number = 0;
-                    if ((string)dgMeshes.CurrentRow.Cells[1].Value == lang_ixmesh_inventory)
-                        ik.items[itemIdx].animation[dgMeshes.CurrentRow.Index].number = 0x1000000000000000;
-                    if ((string)dgMeshes.CurrentRow.Cells[1].Value == lang_ixmesh_flying_ammo)
-                        ik.items[itemIdx].animation[dgMeshes.CurrentRow.Index].number = 0x2000000000000000;
-                    if ((string)dgMeshes.CurrentRow.Cells[1].Value == lang_ixmesh_carry)
-                        ik.items[itemIdx].animation[dgMeshes.CurrentRow.Index].number = 0x3000000000000000;
+                    if ((string)row.Cells[1].EditedFormattedValue == lang_None)
+                        ik.items[itemIdx].animation[e.RowIndex].number = 0;
+                    if ((string)row.Cells[1].EditedFormattedValue == lang_ixmesh_inventory)
+                        ik.items[itemIdx].animation[e.RowIndex].number = 0x1000000000000000;
+                    if ((string)row.Cells[1].EditedFormattedValue == lang_ixmesh_flying_ammo)
+                        ik.items[itemIdx].animation[e.RowIndex].number = 0x2000000000000000;
+                    if ((string)row.Cells[1].EditedFormattedValue == lang_ixmesh_carry)
+                        ik.items[itemIdx].animation[e.RowIndex].number = 0x3000000000000000;
                 }
             }
         }

@@ -111,6 +111,48 @@ namespace ItemEditor.Tests
         }
 
         [Fact]
+        public void MeshGridChangesExactlyTheMeshActedOn()
+        {
+            string path = WriteItemKinds();
+            using (Form1 form = OpenForm(path))
+            {
+                DataGridView grid = Get<DataGridView>(form, "dgMeshes");
+                Action<int, int, Action> edit = (row, column, change) =>
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[column];
+                    grid.BeginEdit(true);
+                    change();
+                    grid.CurrentCell = grid.Rows[row].Cells[1 - column];
+                };
+                Func<int, string> deleteRow = row =>
+                {
+                    grid.ClearSelection();
+                    grid.Rows[row].Selected = true;
+                    return AnswerMessageBox(() => Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete)));
+                };
+
+                Assert.Equal("Delete prohibited", deleteRow(0));
+                Assert.Equal(2, grid.RowCount);
+
+                Choose(form, 2);
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                edit(2, 0, () => grid.EditingControl.Text = "bread c");
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                edit(0, 0, () => grid.EditingControl.Text = "bread x");
+                edit(0, 1, () => ((ComboBox)grid.EditingControl).SelectedItem = "ixmesh_carry");
+                edit(2, 1, () => ((ComboBox)grid.EditingControl).SelectedItem = "ixmesh_flying_ammo");
+                Assert.Null(deleteRow(1));
+                Assert.Equal(3, grid.RowCount);
+                Call(form, "saveFileToolStripMenuItem_Click", form, EventArgs.Empty);
+            }
+            ItemKinds ik = new ItemKinds(path);
+            Assert.Equal(new[] { "bread_x 3458764513820540928", "bread_c 2305843009213693952" },
+                ik.items[2].animation.Select(a => a.name + " " + a.number));
+            Assert.Single(ik.items[0].animation);
+        }
+
+        [Fact]
         public void FlagCapabilityAndModifierBoxesSetTheirBits()
         {
             using (Form1 form = OpenForm(WriteItemKinds()))
