@@ -49,10 +49,11 @@ namespace ItemEditor.Tests
         }
 
         [Fact]
-        public void OpenListsTheItemsAndShowsTheFirst()
+        public void OpenListsTheItemsShowsTheFirstAndEnablesTheMenus()
         {
-            using (Form1 form = OpenForm(WriteItemKinds()))
+            using (Form1 form = OpenForm(null))
             {
+                AnswerFileDialog(WriteItemKinds(), () => Call(form, "openFileToolStripMenuItem_Click", form, EventArgs.Empty));
                 ComboBox items = Get<ComboBox>(form, "cbItems");
                 Assert.Equal(6, items.Items.Count);
                 Assert.Equal("2 Bread (itm_bread)", items.Items[2]);
@@ -60,6 +61,7 @@ namespace ItemEditor.Tests
                 Assert.True(items.Enabled);
                 Assert.Equal("itm_sword", Get<TextBox>(form, "txtName0").Text);
                 Assert.Equal("Cut", Get<ComboBox>(form, "cbSwingType").Text);
+                Assert.All(new[] { "menSave_File", "menSave_As", "menEdit", "menAdvanced" }, m => Assert.True(Get<ToolStripMenuItem>(form, m).Enabled));
             }
         }
 
@@ -131,7 +133,7 @@ namespace ItemEditor.Tests
                     return AnswerMessageBox(() => Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete)));
                 };
 
-                Assert.Equal("Delete prohibited", deleteRow(0));
+                Assert.Equal("Delete prohibited: You must have at least one mesh.", deleteRow(0));
                 Assert.Equal(2, grid.RowCount);
 
                 Choose(form, 2);
@@ -203,9 +205,11 @@ namespace ItemEditor.Tests
 
                 foreach (string field in new[] { "txtCost", "txtWeight", "txtMaxAmmo" })
                 {
-                    Get<TextBox>(form, field).Text = "-1";
+                    TextBox box = Get<TextBox>(form, field);
+                    box.Text = "-1";
                     CancelEventArgs refused = new CancelEventArgs();
-                    Assert.Equal("Invalid Amount", AnswerMessageBox(() => Call(form, field + "_Validating", form, refused)));
+                    Assert.Equal("Invalid Amount: Invalid TextBox must be numeric and greater than or equal to 0.",
+                        AnswerMessageBox(() => Call(form, field + "_Validating", box, refused)));
                     Assert.True(refused.Cancel);
                 }
             }
@@ -226,7 +230,7 @@ namespace ItemEditor.Tests
 
                 Get<TextBox>(form, "txtSwingDamage").Text = "256";
                 CancelEventArgs refused = new CancelEventArgs();
-                Assert.Equal("Invalid Amount", AnswerMessageBox(() => Call(form, "txtSwingDamage_Validating", form, refused)));
+                Assert.Equal("Invalid Amount: Damage must be between 0 and 255.", AnswerMessageBox(() => Call(form, "txtSwingDamage_Validating", form, refused)));
                 Assert.True(refused.Cancel);
             }
         }
@@ -257,6 +261,22 @@ namespace ItemEditor.Tests
             Assert.Matches(@"_\d{8}_\d{6}$", copies[0]);
             Assert.Equal(ItemKindsText, File.ReadAllText(copies[0]));
             Assert.Equal(7u, new ItemKinds(path).items[0].cost);
+        }
+
+        [Fact]
+        public void SaveAsWritesTheChosenFileAndGoesOnWithIt()
+        {
+            string path = WriteItemKinds();
+            string other = path + ".new";
+            using (Form1 form = OpenForm(path))
+            {
+                Get<ItemKinds>(form, "ik").items[0].cost = 7;
+                AnswerFileDialog(other, () => Call(form, "saveAsToolStripMenuItem_Click", form, EventArgs.Empty));
+                Assert.Equal(other, Get<ItemKinds>(form, "ik").Path);
+                Assert.Equal("7", Get<TextBox>(form, "txtCost").Text);
+            }
+            Assert.Equal(7u, new ItemKinds(other).items[0].cost);
+            Assert.Equal(ItemKindsText, File.ReadAllText(path));
         }
 
         [Fact]
@@ -318,6 +338,18 @@ namespace ItemEditor.Tests
                 Call(form, "menAll_Armor_Attributes_Click", form, EventArgs.Empty);
                 Assert.Equal(31u, Get<ItemKinds>(form, "ik").items[1].headArmor);
             }
+        }
+
+        [Fact]
+        public void ExportWritesTheCsvAndSaysSo()
+        {
+            string csv = WriteItemKinds() + ".csv";
+            using (Form1 form = OpenForm(WriteItemKinds()))
+            {
+                string said = AnswerMessageBox(() => AnswerFileDialog(csv, () => Call(form, "exportToolStripMenuItem_Click", form, EventArgs.Empty)));
+                Assert.Equal(": Export Successful!", said);
+            }
+            Assert.Equal(3, File.ReadAllLines(csv).Length);
         }
 
         [Fact]

@@ -78,7 +78,28 @@ namespace ItemEditor.Tests
             typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
         }
 
-        // Runs action and answers the message box it shows; returns that box's text, or null if none was shown.
+        // Runs action and answers the file dialog it shows (Mono's own form) with path.
+        public static void AnswerFileDialog(string path, Action action)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    object fileDialog = dialog.GetType().GetField("owner", Private).GetValue(dialog);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(fileDialog)).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+        }
+
+        // Runs action and answers the message box it shows; returns its title and text, or null if none was shown.
         public static string AnswerMessageBox(Action action)
         {
             string shown = null;
@@ -90,7 +111,7 @@ namespace ItemEditor.Tests
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        shown = f.Text;
+                        shown = f.Text + ": " + f.GetType().GetField("msgbox_text", Private).GetValue(f);
                         f.Close();
                         timer.Stop();
                         break;

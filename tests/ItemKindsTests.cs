@@ -57,14 +57,14 @@ namespace ItemEditor.Tests
         [Fact]
         public void ExportWritesWeaponsAndArmorsAsCsv()
         {
-            string csv = Helpers.WriteItemKinds() + ".csv";
-            Assert.Equal("Export Successful!", new ItemKinds(Helpers.WriteItemKinds()).Export(csv));
+            string path = Helpers.WriteItemKinds();
+            Assert.Equal("Export Successful!", new ItemKinds(path).Export(path + ".csv"));
             Assert.Equal(new[]
             {
                 "#,name,weight,length,speed,head,body,foot,thrust,swing,cost",
                 "0,itm_sword,1.5,95,99,0,0,0,0,27,120",
                 "1,itm_helmet,2,0,0,30,0,0,0,0,200"
-            }, File.ReadAllLines(csv));
+            }, File.ReadAllLines(path + ".csv"));
         }
     }
 }
