@@ -1299,6 +1299,8 @@ namespace ItemEditor
 
         private void dgMeshes_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
+            if (ik == null)
+                return;
             e.Row.Cells[1].Value = lang_None;
             // Windows raises this once the user types in the new row, and e.Row is the next one; Mono raises it on entering the new row.
             if (dgMeshes.CurrentRow.Index < e.Row.Index)
