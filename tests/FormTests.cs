@@ -358,17 +358,11 @@ namespace ItemEditor.Tests
             using (Form1 form = OpenForm(WriteItemKinds()))
             {
                 string[] texts = null;
-                Timer timer = new Timer();
-                timer.Interval = 200;
-                timer.Tick += (s, e) =>
+                AnswerForm("AboutBox1", about =>
                 {
-                    timer.Stop();
-                    AboutBox1 about = Application.OpenForms.OfType<AboutBox1>().Single();
                     texts = new[] { about.Text, Get<Label>(about, "lblProductName").Text, Get<Label>(about, "lblVersion").Text };
                     Get<Button>(about, "butOK").PerformClick();
-                };
-                timer.Start();
-                Call(form, "aboutToolStripMenuItem_Click", form, EventArgs.Empty);
+                }, () => Call(form, "aboutToolStripMenuItem_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "About", "Mount&Blade Item Editor", "Version 1.0.0.0" }, texts);
                 Assert.Empty(Application.OpenForms.OfType<AboutBox1>());
                 Assert.Equal("itm_sword", Get<TextBox>(form, "txtName0").Text);

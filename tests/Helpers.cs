@@ -64,63 +64,51 @@ namespace ItemEditor.Tests
             Get<ComboBox>(form, "cbItems").SelectedIndex = index;
         }
 
-        // Runs Program.Main and, once its window is shown, whileShown on it; returns when Main does.
-        public static void RunProgram(Action<Form1> whileShown)
+        // Runs action and, once a form of the type named typeName is open (a modal loop is running), hands it to answer.
+        public static void AnswerForm(string typeName, Action<Form> answer, Action action)
         {
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += (s, e) =>
             {
-                timer.Stop();
-                whileShown(Application.OpenForms.OfType<Form1>().Last());
-            };
-            timer.Start();
-            typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
-        }
-
-        // Runs action and answers the file dialog it shows (Mono's own form) with path.
-        public static void AnswerFileDialog(string path, Action action)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName);
+                if (shown != null)
                 {
                     timer.Stop();
-                    object fileDialog = dialog.GetType().GetField("owner", Private).GetValue(dialog);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(fileDialog)).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
+                    answer(shown);
                 }
             };
             timer.Start();
             action();
             timer.Stop();
+        }
+
+        // Runs Program.Main and, once its window is shown, whileShown on it; returns when Main does.
+        public static void RunProgram(Action<Form1> whileShown)
+        {
+            AnswerForm("Form1", form => whileShown((Form1)form), () => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
+        }
+
+        // Runs action and answers the file dialog it shows (Mono's own form) with path.
+        public static void AnswerFileDialog(string path, Action action)
+        {
+            AnswerForm("DialogForm", dialog =>
+            {
+                object fileDialog = dialog.GetType().GetField("owner", Private).GetValue(dialog);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(fileDialog)).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }, action);
         }
 
         // Runs action and answers the message box it shows; returns its title and text, or null if none was shown.
         public static string AnswerMessageBox(Action action)
         {
             string shown = null;
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += (s, e) =>
+            AnswerForm("MessageBoxForm", box =>
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        shown = f.Text + ": " + f.GetType().GetField("msgbox_text", Private).GetValue(f);
-                        f.Close();
-                        timer.Stop();
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
+                shown = box.Text + ": " + box.GetType().GetField("msgbox_text", Private).GetValue(box);
+                box.Close();
+            }, action);
             return shown;
         }
     }
