@@ -401,7 +401,7 @@ namespace ItemEditor
             }
             catch
             {
-                return;
+                langFile = null;
             }
             StreamReader sr;
             try
@@ -410,7 +410,7 @@ namespace ItemEditor
             }
             catch
             {
-                return;
+                sr = new StreamReader(Stream.Null);
             }
             try
             {
@@ -649,7 +649,7 @@ namespace ItemEditor
             SetCapabilities();
             SetModifiers();
             txtCost.Text = ik.items[itemIdx].cost.ToString();
-            txtWeight.Text = ik.items[itemIdx].weight.ToString("0.000000");
+            txtWeight.Text = ik.items[itemIdx].weight.ToString("0.000000", MyCultureInfo);
             txtAbundance.Text = ik.items[itemIdx].abundance.ToString();
             txtHeadArmor.Text = ik.items[itemIdx].headArmor.ToString();
             txtBodyArmor.Text = ik.items[itemIdx].bodyArmor.ToString();

@@ -46,6 +46,23 @@ namespace ItemEditor.Tests
                 Assert.Equal(new object[] { "None", "ixmesh_inventory", "ixmesh_flying_ammo", "ixmesh_carry" },
                     Get<DataGridViewComboBoxColumn>(form, "Column2").Items.Cast<object>());
             }
+
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(WriteItemKinds());
+            try
+            {
+                using (Form1 form = OpenForm(null))
+                {
+                    Assert.Equal("Display Name 1", Get<Label>(form, "lblDisplay_Name_1").Text);
+                    Assert.Equal(new object[] { "Blunt", "Pierce", "Cut" }, Get<ComboBox>(form, "cbThrustType").Items.Cast<object>());
+                    Assert.Equal(new object[] { "None", "ixmesh inventory", "ixmesh flying ammo", "ixmesh carry" },
+                        Get<DataGridViewComboBoxColumn>(form, "Column2").Items.Cast<object>());
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
         }
 
         [Fact]
@@ -202,6 +219,14 @@ namespace ItemEditor.Tests
                 Assert.False(valid.Cancel);
                 Call(form, "txtCost_Validated", cost, EventArgs.Empty);
                 Assert.Equal(1500u, Get<ItemKinds>(form, "ik").items[0].cost);
+
+                InCulture("de-DE", () =>
+                {
+                    Choose(form, 1);
+                    Call(form, "txtWeight_Validated", form, EventArgs.Empty);
+                });
+                Assert.Equal(2.0f, Get<ItemKinds>(form, "ik").items[1].weight);
+                Assert.Equal("2.000000", Get<TextBox>(form, "txtWeight").Text);
 
                 foreach (string field in new[] { "txtCost", "txtWeight", "txtMaxAmmo" })
                 {

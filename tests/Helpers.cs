@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -57,6 +58,21 @@ namespace ItemEditor.Tests
                 Call(form, "InitializeControls", 0);
             }
             return form;
+        }
+
+        // Runs action with the thread's culture set to name, as on a machine set to that culture.
+        public static void InCulture(string name, Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         public static void Choose(Form1 form, int index)

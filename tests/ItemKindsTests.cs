@@ -1,5 +1,6 @@
 using System.IO;
 using Xunit;
+using static ItemEditor.Tests.Helpers;
 
 namespace ItemEditor.Tests
 {
@@ -58,7 +59,7 @@ namespace ItemEditor.Tests
         public void ExportWritesWeaponsAndArmorsAsCsv()
         {
             string path = Helpers.WriteItemKinds();
-            Assert.Equal("Export Successful!", new ItemKinds(path).Export(path + ".csv"));
+            InCulture("de-DE", () => Assert.Equal("Export Successful!", new ItemKinds(path).Export(path + ".csv")));
             Assert.Equal(new[]
             {
                 "#,name,weight,length,speed,head,body,foot,thrust,swing,cost",

@@ -366,7 +366,7 @@ namespace ItemEditor
                         i.flags.GetFlag(Flags.FlagNames.itp_type_one_handed_wpn) ||
                         i.flags.GetFlag(Flags.FlagNames.itp_type_polearm) ||
                         i.flags.GetFlag(Flags.FlagNames.itp_type_two_handed_wpn))
-                        sw.WriteLine(count + "," + i.name[0] + "," + i.weight + "," + i.weaponLength + ","
+                        sw.WriteLine(count + "," + i.name[0] + "," + i.weight.ToString(MyCultureInfo) + "," + i.weaponLength + ","
                             + i.speed + "," + i.headArmor + "," + i.bodyArmor + "," + i.footArmor + ","
                             + i.thrustDamage + "," + i.swingDamage + "," + i.cost);
                     count++;
