@@ -1246,13 +1246,13 @@ namespace ItemEditor
         private void txtName0_Validated(object sender, EventArgs e)
         {
             ik.items[itemIdx].name[0] = txtName0.Text.ToString();
-            cbItems.Items[cbItems.SelectedIndex] = txtName1.Text + " (" + txtName0.Text + ")";
+            cbItems.Items[cbItems.SelectedIndex] = itemIdx + " " + txtName1.Text + " (" + txtName0.Text + ")";
         }
 
         private void txtName1_Validated(object sender, EventArgs e)
         {
             ik.items[itemIdx].name[1] = txtName1.Text.ToString();
-            cbItems.Items[cbItems.SelectedIndex] = txtName1.Text + " (" + txtName0.Text + ")";
+            cbItems.Items[cbItems.SelectedIndex] = itemIdx + " " + txtName1.Text + " (" + txtName0.Text + ")";
         }
 
         private void txtName2_Validated(object sender, EventArgs e)

@@ -125,7 +125,7 @@ namespace ItemEditor.Tests
                 Call(form, "txtName2_Validated", form, EventArgs.Empty);
                 ItemKinds ik = Get<ItemKinds>(form, "ik");
                 Assert.Equal(new[] { "itm_long_sword", "Sword", "Long_Swords" }, ik.items[0].name);
-                Assert.Equal("Sword (itm_long_sword)", Get<ComboBox>(form, "cbItems").Items[0]);
+                Assert.Equal("0 Sword (itm_long_sword)", Get<ComboBox>(form, "cbItems").Items[0]);
             }
         }
 

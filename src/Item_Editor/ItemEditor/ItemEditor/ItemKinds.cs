@@ -157,7 +157,7 @@ namespace ItemEditor
             double VC = VL + VV * VS * VD * (VH - VL);                      //Value
             if (!items[itemIdx].flags.GetFlag(Flags.FlagNames.itp_two_handed)) VC *= 1.1;
             if (items[itemIdx].capabilities.GetCapability(Capabilities.CapabilityNames.itcf_horseback_slashleft_onehanded)
-                || items[itemIdx].capabilities.GetCapability(Capabilities.CapabilityNames.itcf_horseback_slashleft_onehanded)
+                || items[itemIdx].capabilities.GetCapability(Capabilities.CapabilityNames.itcf_horseback_slashright_onehanded)
                 || items[itemIdx].weaponLength < 80) VC *= 1.1;
             if (items[itemIdx].capabilities.GetCapability(Capabilities.CapabilityNames.itcf_thrust_onehanded_lance_horseback)) VC *= 1.1;
             double One_Hand_Floater = 1; //Everything below here is close, Hard Difficulty!
@@ -223,6 +223,7 @@ namespace ItemEditor
             double D1 = 75;
             double D2 = Math.Round(Math.Pow(items[itemIdx].weight, U1) / (Math.Pow(items[itemIdx].weight, U1) + D) * D1);              //Armor Caredit
             double l1 = items[itemIdx].footArmor; double l2 = items[itemIdx].bodyArmor;
+            if (l1 + l2 == 0) l2 = 1;                                                       //No split yet: all the credit goes to body armor
             items[itemIdx].headArmor = 0;
             items[itemIdx].footArmor = (uint)Math.Round(l1 / (l1 + l2) * D2);                          //Foot Armor
             items[itemIdx].bodyArmor = (uint)Math.Round(l2 / (l1 + l2) * D2);                          //Body Armor
