@@ -1,6 +1,5 @@
 using System.IO;
 using Xunit;
-using static ItemEditor.Tests.Helpers;
 
 namespace ItemEditor.Tests
 {
@@ -59,7 +58,7 @@ namespace ItemEditor.Tests
         public void ExportWritesWeaponsAndArmorsAsCsv()
         {
             string path = Helpers.WriteItemKinds();
-            InCulture("de-DE", () => Assert.Equal("Export Successful!", new ItemKinds(path).Export(path + ".csv")));
+            Helpers.InCulture("de-DE", () => Assert.Equal("Export Successful!", new ItemKinds(path).Export(path + ".csv")));
             Assert.Equal(new[]
             {
                 "#,name,weight,length,speed,head,body,foot,thrust,swing,cost",
