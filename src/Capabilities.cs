@@ -124,21 +124,21 @@ namespace ItemEditor
                 string prefixString = GetPrefix(capabilityName);
                 if (prefixString == "itcf_shoot_" || prefixString == "itcf_throw_")
                 {
-                    if ((1044480uL & capabilities) == (ulong)capabilityName)
+                    if (((ulong)CapabilityNames.itcf_shoot_mask & capabilities) == (ulong)capabilityName)
                         return true;
                     else
                         return false;
                 }
                 else if (prefixString == "itcf_carry_")
                 {
-                    if ((34091302912uL & capabilities) == (ulong)capabilityName)
+                    if (((ulong)CapabilityNames.itcf_carry_mask & capabilities) == (ulong)capabilityName)
                         return true;
                     else
                         return false;
                 }
                 else if (prefixString == "itcf_reload_")
                 {
-                    if ((1030792151040uL & capabilities) == (ulong)capabilityName)
+                    if (((ulong)CapabilityNames.itcf_reload_mask & capabilities) == (ulong)capabilityName)
                         return true;
                     else
                         return false;
@@ -161,21 +161,21 @@ namespace ItemEditor
             if (prefixString == "itcf_shoot_" || prefixString == "itcf_throw_")
             {
                 // Clear existing shoot and throw capabilities
-                capabilities ^= capabilities & 1044480uL;
+                capabilities ^= capabilities & (ulong)CapabilityNames.itcf_shoot_mask;
                 // Set flag if needed
                 if (set) capabilities ^= (ulong)capabilityName;
             }
             else if (prefixString == "itcf_carry_")
             {
                 // Clear existing carry positions
-                capabilities ^= capabilities & 34091302912uL;
+                capabilities ^= capabilities & (ulong)CapabilityNames.itcf_carry_mask;
                 // Set flag if needed
                 if (set) capabilities ^= (ulong)capabilityName;
             }
             else if (prefixString == "itcf_reload_")
             {
                 // Clear existing reload capabilities
-                capabilities ^= capabilities & 1030792151040uL;
+                capabilities ^= capabilities & (ulong)CapabilityNames.itcf_reload_mask;
                 // Set flag if needed
                 if (set) capabilities ^= (ulong)capabilityName;
             }
