@@ -56,7 +56,7 @@ namespace ItemEditor
             this.lblMax_Ammo = new System.Windows.Forms.Label();
             this.lblThrust_Damage = new System.Windows.Forms.Label();
             this.lblSwing_Damage = new System.Windows.Forms.Label();
-            this.mAdvanced = new System.Windows.Forms.MenuStrip();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.menFile = new System.Windows.Forms.ToolStripMenuItem();
             this.menOpen_File = new System.Windows.Forms.ToolStripMenuItem();
             this.menSave_File = new System.Windows.Forms.ToolStripMenuItem();
@@ -95,7 +95,7 @@ namespace ItemEditor
             this.txtTriggers = new System.Windows.Forms.TextBox();
             this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.form1BindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.mAdvanced.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgMeshes)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.form1BindingSource)).BeginInit();
@@ -257,7 +257,7 @@ namespace ItemEditor
             this.cbThrustType.Name = "cbThrustType";
             this.cbThrustType.Size = new System.Drawing.Size(103, 21);
             this.cbThrustType.TabIndex = 21;
-            this.cbThrustType.SelectedIndexChanged += new System.EventHandler(this.cblThrustType_SelectedIndexChanged);
+            this.cbThrustType.SelectedIndexChanged += new System.EventHandler(this.cbThrustType_SelectedIndexChanged);
             // cbSwingType
             this.cbSwingType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cbSwingType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -266,7 +266,7 @@ namespace ItemEditor
             this.cbSwingType.Name = "cbSwingType";
             this.cbSwingType.Size = new System.Drawing.Size(104, 21);
             this.cbSwingType.TabIndex = 23;
-            this.cbSwingType.SelectedIndexChanged += new System.EventHandler(this.cblSwingType_SelectedIndexChanged);
+            this.cbSwingType.SelectedIndexChanged += new System.EventHandler(this.cbSwingType_SelectedIndexChanged);
             // lblFlags
             this.lblFlags.AutoSize = true;
             this.lblFlags.Location = new System.Drawing.Point(11, 259);
@@ -402,18 +402,18 @@ namespace ItemEditor
             this.lblSwing_Damage.Size = new System.Drawing.Size(79, 13);
             this.lblSwing_Damage.TabIndex = 37;
             this.lblSwing_Damage.Text = "Swing Damage";
-            // mAdvanced
-            this.mAdvanced.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            // menuStrip1
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menFile,
             this.menEdit,
             this.menAdvanced,
             this.menHelp});
-            this.mAdvanced.Location = new System.Drawing.Point(0, 0);
-            this.mAdvanced.Name = "mAdvanced";
-            this.mAdvanced.Size = new System.Drawing.Size(782, 24);
-            this.mAdvanced.TabIndex = 38;
-            this.mAdvanced.Text = "menuStrip1";
-            this.mAdvanced.Click += new System.EventHandler(this.menuStrip1_Click);
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(782, 24);
+            this.menuStrip1.TabIndex = 38;
+            this.menuStrip1.Text = "menuStrip1";
+            this.menuStrip1.Click += new System.EventHandler(this.menuStrip1_Click);
             // menFile
             this.menFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menOpen_File,
@@ -737,14 +737,14 @@ namespace ItemEditor
             this.Controls.Add(this.cbItems);
             this.Controls.Add(this.clbCapabilities);
             this.Controls.Add(this.clbFlags);
-            this.Controls.Add(this.mAdvanced);
-            this.MainMenuStrip = this.mAdvanced;
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.MinimumSize = new System.Drawing.Size(790, 420);
             this.Name = "Form1";
             this.Text = "Mount&Blade Item Editor";
             this.Load += new System.EventHandler(this.Form1_Load);
-            this.mAdvanced.ResumeLayout(false);
-            this.mAdvanced.PerformLayout();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgMeshes)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.form1BindingSource)).EndInit();

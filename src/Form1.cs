@@ -303,7 +303,7 @@ namespace ItemEditor
         Label lblMax_Ammo;
         Label lblThrust_Damage;
         Label lblSwing_Damage;
-        MenuStrip mAdvanced;
+        MenuStrip menuStrip1;
 
         ToolStripMenuItem menFile;
         ToolStripMenuItem menOpen_File;
@@ -871,13 +871,13 @@ namespace ItemEditor
 
         private void txtSwingDamage_Validated(object sender, EventArgs e)
         {
-            uint td = uint.Parse(txtSwingDamage.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+            uint sd = uint.Parse(txtSwingDamage.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             if (cbSwingType.Text == lang_Blunt)
-                ik.items[itemIdx].swingDamage = td + 512;
+                ik.items[itemIdx].swingDamage = sd + 512;
             else if (cbSwingType.Text == lang_Pierce)
-                ik.items[itemIdx].swingDamage = td + 256;
+                ik.items[itemIdx].swingDamage = sd + 256;
             else
-                ik.items[itemIdx].swingDamage = td;
+                ik.items[itemIdx].swingDamage = sd;
         }
 
         private void txtThrustDamage_Validating(object sender, CancelEventArgs e)
@@ -899,8 +899,8 @@ namespace ItemEditor
         {
             try
             {
-                uint td = uint.Parse(txtSwingDamage.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
-                if (td > 255)
+                uint sd = uint.Parse(txtSwingDamage.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                if (sd > 255)
                     throw new Exception();
             }
             catch
@@ -1172,7 +1172,7 @@ namespace ItemEditor
             cbItems_SelectedIndexChanged(new object(), new EventArgs());
         }
 
-        private void cblThrustType_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbThrustType_SelectedIndexChanged(object sender, EventArgs e)
         {
             uint cut = 0;
             uint pierce = 256;
@@ -1193,7 +1193,7 @@ namespace ItemEditor
             ik.items[itemIdx].thrustDamage = newValue + subtract;
         }
 
-        private void cblSwingType_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbSwingType_SelectedIndexChanged(object sender, EventArgs e)
         {
             uint cut = 0;
             uint pierce = 256;
