@@ -260,7 +260,7 @@ namespace ItemEditor
         /// </summary>
 
         private ItemKinds ik;
-        private System.Globalization.CultureInfo MyCultureInfo = new System.Globalization.CultureInfo("en-US");
+        private CultureInfo MyCultureInfo = new CultureInfo("en-US");
         private bool autoSave = false;
         private string currentLanguage = "English";
 
@@ -663,32 +663,32 @@ namespace ItemEditor
             if (ik.items[itemIdx].thrustDamage >= 512)
             {
                 cbThrustType.Text = lang_Blunt;
-                txtThrustDamage.Text = ((int)ik.items[itemIdx].thrustDamage - 512).ToString();
+                txtThrustDamage.Text = (ik.items[itemIdx].thrustDamage - 512).ToString();
             }
             else if (ik.items[itemIdx].thrustDamage >= 256)
             {
                 cbThrustType.Text = lang_Pierce;
-                txtThrustDamage.Text = ((int)ik.items[itemIdx].thrustDamage - 256).ToString();
+                txtThrustDamage.Text = (ik.items[itemIdx].thrustDamage - 256).ToString();
             }
             else
             {
                 cbThrustType.Text = lang_Cut;
-                txtThrustDamage.Text = ((int)ik.items[itemIdx].thrustDamage).ToString();
+                txtThrustDamage.Text = ik.items[itemIdx].thrustDamage.ToString();
             }
             if (ik.items[itemIdx].swingDamage >= 512)
             {
                 cbSwingType.Text = lang_Blunt;
-                txtSwingDamage.Text = ((int)ik.items[itemIdx].swingDamage - 512).ToString();
+                txtSwingDamage.Text = (ik.items[itemIdx].swingDamage - 512).ToString();
             }
             else if (ik.items[itemIdx].swingDamage >= 256)
             {
                 cbSwingType.Text = lang_Pierce;
-                txtSwingDamage.Text = ((int)ik.items[itemIdx].swingDamage - 256).ToString();
+                txtSwingDamage.Text = (ik.items[itemIdx].swingDamage - 256).ToString();
             }
             else
             {
                 cbSwingType.Text = lang_Cut;
-                txtSwingDamage.Text = ((int)ik.items[itemIdx].swingDamage).ToString();
+                txtSwingDamage.Text = ik.items[itemIdx].swingDamage.ToString();
             }
 
             txtTriggers.Lines = ik.items[itemIdx].triggers.ToArray();
@@ -976,7 +976,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtCost.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtCost.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1008,7 +1008,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtAbundance.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtAbundance.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1023,7 +1023,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtHeadArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtHeadArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1038,7 +1038,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtBodyArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtBodyArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1053,7 +1053,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtFootArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtFootArmor.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1068,7 +1068,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtDifficulty.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtDifficulty.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1083,7 +1083,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtHitPoints.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtHitPoints.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1098,7 +1098,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtSpeed.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtSpeed.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1113,7 +1113,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtMissileSpeed.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtMissileSpeed.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1128,7 +1128,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtWeaponLength.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtWeaponLength.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1143,7 +1143,7 @@ namespace ItemEditor
         {
             try
             {
-                uint d1 = uint.Parse(txtMaxAmmo.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
+                uint.Parse(txtMaxAmmo.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, MyCultureInfo);
             }
             catch
             {
@@ -1245,19 +1245,19 @@ namespace ItemEditor
 
         private void txtName0_Validated(object sender, EventArgs e)
         {
-            ik.items[itemIdx].name[0] = txtName0.Text.ToString();
+            ik.items[itemIdx].name[0] = txtName0.Text;
             cbItems.Items[cbItems.SelectedIndex] = itemIdx + " " + txtName1.Text + " (" + txtName0.Text + ")";
         }
 
         private void txtName1_Validated(object sender, EventArgs e)
         {
-            ik.items[itemIdx].name[1] = txtName1.Text.ToString();
+            ik.items[itemIdx].name[1] = txtName1.Text;
             cbItems.Items[cbItems.SelectedIndex] = itemIdx + " " + txtName1.Text + " (" + txtName0.Text + ")";
         }
 
         private void txtName2_Validated(object sender, EventArgs e)
         {
-            ik.items[itemIdx].name[2] = txtName2.Text.ToString();
+            ik.items[itemIdx].name[2] = txtName2.Text;
         }
 
         private void dgMeshes_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -1350,7 +1350,7 @@ namespace ItemEditor
         {
             InitializeControls(itemIdx);
             ik.items.Insert(itemIdx, new Item(ik.BuildMainLine(itemIdx)));
-            ik.items[itemIdx].triggers.AddRange(ik.items[itemIdx + 1].triggers.ToArray());
+            ik.items[itemIdx].triggers.AddRange(ik.items[itemIdx + 1].triggers);
             InitializeControls(itemIdx);
         }
 
@@ -1358,7 +1358,7 @@ namespace ItemEditor
         {
             InitializeControls(itemIdx);
             ik.items.Insert(ik.items.Count, new Item(ik.BuildMainLine(itemIdx)));
-            ik.items[ik.items.Count - 1].triggers.AddRange(ik.items[itemIdx].triggers.ToArray());
+            ik.items[ik.items.Count - 1].triggers.AddRange(ik.items[itemIdx].triggers);
             InitializeControls(itemIdx);
         }
 
